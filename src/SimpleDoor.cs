@@ -53,9 +53,7 @@ using UnityEngine;
         //keeps the door alive as long as the object is still inside the trigger zone  
         public virtual void OnTriggerStay(Collider other)
         {
-            // There is no tag check here, so any collider staying in the zone reopens a shut door,
-            // not only the Player.
-            if (!doorIsOpen)
+            if (other.gameObject.tag == "Player" && !doorIsOpen)
             {
                 isBlocked = true;
                 OpenDoor();
