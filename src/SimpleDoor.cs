@@ -40,11 +40,11 @@ using UnityEngine;
         {
             if (other.gameObject.tag == "Player")
             {
+                // Set before opening so Update does not count down while the player is still
+                // inside.
+                isBlocked = true;
                 if (!doorIsOpen)
                 {
-                    // Set before opening so Update does not count down while the player is still
-                    // inside.
-                    isBlocked = true;
                     OpenDoor();
                 }
             }
@@ -68,7 +68,7 @@ using UnityEngine;
         {
             // Leaving restarts the countdown from zero, so the door shuts timeOpen seconds after
             // the last exit, not after it opened.
-            if (isBlocked == true)
+            if (other.gameObject.tag == "Player" && isBlocked == true)
             {
                 isBlocked = false;
                 doorTimer = 0;

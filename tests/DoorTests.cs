@@ -28,8 +28,9 @@ public class DoorTests
     [Fact]
     public void ShutDoorReopensForThePlayerInside()
     {
-        Check("> enter Player", "sound door_open", "animation dooropen", "> exit Player", "> wait 1", "> enter Player",
-            "> wait 2.1", "sound door_close", "animation doorclose", "animation dooridle", "sound door_open", "animation dooropen");
+        Check("> enter Player", "sound door_open", "animation dooropen", "> exit Player", "> wait 1", "> enter Player", "> wait 5",
+            "> enter Player", "> exit Player", "> wait 3.1", "sound door_close", "animation doorclose", "animation dooridle",
+            "sound door_open", "animation dooropen");
     }
 
     [Fact]
